@@ -1,0 +1,17 @@
+// Stand-in for the Windows API Code Pack's DirectX wrapper (Direct2D1), which no registry serves
+// and this machine cannot run: the value types work, draw calls draw nothing. See the README.
+namespace Microsoft.WindowsAPICodePack.DirectX.Direct2D1
+{
+    public struct Point2F
+    {
+        public Point2F( float x, float y )
+        {
+            this.X = x;
+            this.Y = y;
+        }
+
+        public float X { get; set; }
+
+        public float Y { get; set; }
+    }
+}

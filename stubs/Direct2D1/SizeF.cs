@@ -1,0 +1,17 @@
+// Stand-in for the Windows API Code Pack's DirectX wrapper (Direct2D1), which no registry serves
+// and this machine cannot run: the value types work, draw calls draw nothing. See the README.
+namespace Microsoft.WindowsAPICodePack.DirectX.Direct2D1
+{
+    public struct SizeF
+    {
+        public SizeF( float width, float height )
+        {
+            this.Width = width;
+            this.Height = height;
+        }
+
+        public float Width { get; }
+
+        public float Height { get; }
+    }
+}
