@@ -69,8 +69,8 @@ namespace Alriza.RealtimeGraph
                 else
                 {
                     // The segment crosses the column's left edge, so the value there is
-                    // interpolated along the segment, this column is closed, and the next one
-                    // starts snapped to a multiple of span.
+                    // interpolated along the segment, this column is closed, and the next one is
+                    // the column that holds x0, centred on the multiple of span nearest to it.
                     var mString = ( point0.Y - point1.Y ) / ( point1.X - point0.X );
 
                     var xSpan = point1.X - newPoint2Left;
@@ -80,7 +80,7 @@ namespace Alriza.RealtimeGraph
 
                     newPoint2.Y += intermediateYValue;
 
-                    var newPoint2X = (float)Math.Floor( Math.Max( point0.X, timeMin ) / span ) * span; // x0 of new newPoint2
+                    var newPoint2X = (float)Math.Round( point0.X / span ) * span; // x0 of new newPoint2
                     newPoint2Left = newPoint2X - spanHalf;
                     newPoint2Right = newPoint2X + spanHalf;
                     

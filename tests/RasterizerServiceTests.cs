@@ -39,5 +39,29 @@ namespace Alriza.RealtimeGraph.Tests
 
             Assert.Null( new RasterizerService().GetRasterPoints( Series( 0, 0, 100, time => 1 ), SpanX, Width ) );
         }
+
+        [Fact]
+        public void SamplesDenserThanTheColumnsGiveAPointForEachColumn()
+        {
+            var points = new RasterizerService().GetRasterPoints( Series( 7, 300007, 130, time => 50 ), SpanX, Width );
+
+            for ( var k = 1; k < points.Count; k++ )
+            {
+                Assert.InRange( points[k - 1].X - points[k].X, 1, 200 );
+            }
+        }
+
+        [Theory]
+        [InlineData( 0, 99900, 150 )] // inside the window
+        [InlineData( 0, 300000, 1000 )] // longer than the window, slower than the columns
+        public void ConstantSeriesKeepsItsValueInsideTheWindow( int from, int to, int step )
+        {
+            var list = Series( from, to, step, time => 50 );
+            var timeMin = list[list.Count - 1].Time - SpanX * 1000;
+
+            var points = new RasterizerService().GetRasterPoints( list, SpanX, Width );
+
+            Assert.All( points.Where( p => p.X >= timeMin ), p => Assert.Equal( 50, p.Y, 3 ) );
+        }
     }
 }
