@@ -123,7 +123,7 @@ namespace Alriza.RealtimeGraph
             {
                 // Colours are read as scRGB floats when the resources are created.
                 this.axisBrush = this.RenderTarget.CreateSolidColorBrush( new ColorF( owner.AxisColor.ScR, owner.AxisColor.ScG, owner.AxisColor.ScB, owner.AxisColor.ScA ) );
-                this.axisIntermediateBrush = this.RenderTarget.CreateSolidColorBrush( new ColorF( owner.AxisColor.ScR, owner.AxisColor.ScG, owner.AxisColor.ScB, owner.AxisColor.ScA - (float)owner.IntermediateLineOpacity ) );
+                this.axisIntermediateBrush = this.RenderTarget.CreateSolidColorBrush( new ColorF( owner.AxisColor.ScR, owner.AxisColor.ScG, owner.AxisColor.ScB, (float)owner.IntermediateLineOpacity ) );
                 this.seriesBrush = this.RenderTarget.CreateSolidColorBrush( new ColorF( owner.SeriesColor.ScR, owner.SeriesColor.ScG, owner.SeriesColor.ScB, owner.SeriesColor.ScA ) );
                 // The fill alpha comes from SeriesFillOpacity alone, not from SeriesColor's alpha.
                 this.seriesFillBrush = this.RenderTarget.CreateSolidColorBrush( new ColorF( owner.SeriesColor.ScR, owner.SeriesColor.ScG, owner.SeriesColor.ScB, (float)owner.SeriesFillOpacity ) );
@@ -346,9 +346,9 @@ namespace Alriza.RealtimeGraph
                 if ( last != null )
                 {
                     // Grid lines are anchored to multiples of the interval in time, so they scroll
-                    // with the data. A last Time of 12000 ms with interval 5 gives 12 % 5 = 2, so
-                    // the first line sits 2 s left of the right edge.
-                    currentX = last.Time / 1000 % horizontalLinesInterval;
+                    // with the data. A last Time of 12500 ms with interval 5 gives 12.5 % 5 = 2.5,
+                    // so the first line sits 2.5 s left of the right edge.
+                    currentX = last.Time / 1000f % horizontalLinesInterval;
                 }
                 else
                 {
