@@ -10,7 +10,7 @@ namespace Microsoft.WindowsAPICodePack.DirectX.Direct2D1
 
         public SolidColorBrush CreateSolidColorBrush( ColorF color )
         {
-            return new SolidColorBrush( color );
+            return new SolidColorBrush();
         }
 
         public void BeginDraw()

@@ -6,13 +6,6 @@ namespace Microsoft.WindowsAPICodePack.DirectX.Direct2D1
 
     public class SolidColorBrush : IDisposable
     {
-        public SolidColorBrush( ColorF color )
-        {
-            this.Color = color;
-        }
-
-        public ColorF Color { get; }
-
         public void Dispose()
         {
         }
