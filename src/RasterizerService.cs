@@ -71,10 +71,10 @@ namespace Alriza.RealtimeGraph
                     // The segment crosses the column's left edge, so the value there is
                     // interpolated along the segment, this column is closed, and the next one is
                     // the column that holds x0, centred on the multiple of span nearest to it.
-                    var mString = ( point0.Y - point1.Y ) / ( point1.X - point0.X );
+                    var leftwardSlope = ( point0.Y - point1.Y ) / ( point1.X - point0.X );
 
                     var xSpan = point1.X - newPoint2Left;
-                    var newPoint1Y = point1.Y + mString * xSpan;
+                    var newPoint1Y = point1.Y + leftwardSlope * xSpan;
                     yAverageValue = ( point1.Y + newPoint1Y ) / 2;
                     intermediateYValue = yAverageValue * xSpan / currentSpan;
 
@@ -87,7 +87,7 @@ namespace Alriza.RealtimeGraph
                     points.Add( newPoint2 );
 
                     xSpan = newPoint2Right - point0.X;
-                    var newPoint2YRaw = point0.Y - mString * xSpan;
+                    var newPoint2YRaw = point0.Y - leftwardSlope * xSpan;
 
                     yAverageValue = ( point0.Y + newPoint2YRaw ) / 2;
 

@@ -337,7 +337,7 @@ namespace Alriza.RealtimeGraph
 
             private void DrawVerticalLines( Rectangle graphArea, float horizontalSpan, float horizontalRatio )
             {
-                var horizontalLinesInterval = (float)owner.VerticalLinesInterval;
+                var verticalLinesInterval = (float)owner.VerticalLinesInterval;
                 var verticalLineSpan = horizontalRatio * (float)owner.VerticalLinesInterval;
 
                 float currentX;
@@ -348,7 +348,7 @@ namespace Alriza.RealtimeGraph
                     // Grid lines are anchored to multiples of the interval in time, so they scroll
                     // with the data. A last Time of 12500 ms with interval 5 gives 12.5 % 5 = 2.5,
                     // so the first line sits 2.5 s left of the right edge.
-                    currentX = last.Time / 1000f % horizontalLinesInterval;
+                    currentX = last.Time / 1000f % verticalLinesInterval;
                 }
                 else
                 {
@@ -370,9 +370,9 @@ namespace Alriza.RealtimeGraph
             {
                 // Lines are counted up from the bottom. A range of 0 to 100 at interval 5 gives 20
                 // lines, j = 0 to 19, and the top edge comes from the border rectangle.
-                var verticalLines = (int)( verticalSpan / owner.HorizontalLinesInterval );
+                var horizontalLines = (int)( verticalSpan / owner.HorizontalLinesInterval );
 
-                for ( int j = 0; j < verticalLines; j++ )
+                for ( int j = 0; j < horizontalLines; j++ )
                 {
                     var lineHeight = graphArea.Bottom - verticalRatio * j * (float)owner.HorizontalLinesInterval;
                     this.RenderTarget.DrawLine( new Point2F( graphArea.Left, lineHeight ), new Point2F( graphArea.Right, lineHeight ), this.axisIntermediateBrush, (float)( owner.AxisWidth / 2 ) );
@@ -381,7 +381,7 @@ namespace Alriza.RealtimeGraph
                     // 80. j = 0 is skipped because the MinY label already sits at the bottom.
                     // VerticalLabelsStep must not be zero, since the modulo runs for every j above
                     // zero.
-                    if ( j > 0 && j < verticalLines && j % owner.VerticalLabelsStep == 0 )
+                    if ( j > 0 && j < horizontalLines && j % owner.VerticalLabelsStep == 0 )
                     {
                         var yAsDouble = j * owner.HorizontalLinesInterval + owner.MinY;
                         this.DrawVerticalAxisLabel( lineHeight, yAsDouble.ToString(), graphArea.Left, this.axisIntermediateBrush );
