@@ -50,7 +50,7 @@ namespace Alriza.RealtimeGraph
             while ( i >= 0 && !iterationCompleted )
             {
                 var p = (IGraphItem)list[i];
-                var point0 = new PointF( (float)p.Time, (float)p.Value ); // x0 y0
+                var point0 = new PointF( p.Time, (float)p.Value ); // x0 y0
 
                 float yAverageValue; // average of newPoint2 and point0
                 float intermediateYValue;

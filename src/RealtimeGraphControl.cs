@@ -235,7 +235,7 @@ namespace Alriza.RealtimeGraph
                     return;
                 }
 
-                var r = System.Collections.Concurrent.Partitioner.Create( 0, points.Length );
+                var r = Partitioner.Create( 0, points.Length );
 
                 var last = (IGraphItem)list[list.Count - 1];
 
@@ -338,7 +338,7 @@ namespace Alriza.RealtimeGraph
             private void DrawVerticalLines( Rectangle graphArea, float horizontalSpan, float horizontalRatio )
             {
                 var verticalLinesInterval = (float)owner.VerticalLinesInterval;
-                var verticalLineSpan = horizontalRatio * (float)owner.VerticalLinesInterval;
+                var verticalLineSpan = horizontalRatio * verticalLinesInterval;
 
                 float currentX;
 
@@ -404,7 +404,7 @@ namespace Alriza.RealtimeGraph
 
         public object SeriesSource
         {
-            get { return (object)GetValue( SeriesSourceProperty ); }
+            get { return GetValue( SeriesSourceProperty ); }
             set { SetValue( SeriesSourceProperty, value ); }
         }
 
